@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Text;
 using System.Threading;
 
 namespace Crestron.Logos.SplusObjects
@@ -93,7 +92,7 @@ namespace Crestron.Logos.SplusObjects
     public class BufferInput
     {
         readonly object sync = new object();
-        readonly StringBuilder text = new StringBuilder();
+        string text = "";
         readonly int size;
         int running, waiting;
         long changes;
@@ -111,7 +110,7 @@ namespace Crestron.Logos.SplusObjects
         {
             lock (sync)
             {
-                text.Append(value, 0, Math.Min(value.Length, size - text.Length));
+                text += value.Substring(0, Math.Min(value.Length, size - text.Length));
                 changes++;
                 waiting = 0;
                 Monitor.PulseAll(sync);
@@ -141,7 +140,7 @@ namespace Crestron.Logos.SplusObjects
             lock (sync)
             {
                 int at;
-                while ((at = text.ToString().IndexOf(delimiter, StringComparison.Ordinal)) < 0)
+                while ((at = text.IndexOf(delimiter, StringComparison.Ordinal)) < 0)
                 {
                     long seen = changes;
                     waiting++;
@@ -149,8 +148,8 @@ namespace Crestron.Logos.SplusObjects
                     while (changes == seen)
                         Monitor.Wait(sync);
                 }
-                string taken = text.ToString(0, at + delimiter.Length);
-                text.Remove(0, taken.Length);
+                string taken = text.Substring(0, at + delimiter.Length);
+                text = text.Substring(taken.Length);
                 return taken;
             }
         }
