@@ -118,8 +118,9 @@ namespace UserModule_IXSAVAN
 							__context__.SourceCodeLine = 119;
 							// OUTPUT is indexed from 1 to 8, matching the array built in
 							// LogosSplusInitialize. A parsed 0 or a number above 8 does not map to
-							// one of those elements.
-							OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
+							// one of those elements, so such a line is ignored.
+							if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (tHold1 >= 1) && (tHold1 <= 8) ))  ) ) 
+								OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
 							} 
 						
 						} 
@@ -204,7 +205,10 @@ namespace UserModule_IXSAVAN
 												__context__.SourceCodeLine = 161;
 												tHold2 = (ushort) ( Functions.Atoi( rxData ) ) ; 
 												__context__.SourceCodeLine = 162;
-												OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
+												// A blank row or an output outside 1 to 8 is skipped and
+												// the table goes on.
+												if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (tHold1 >= 1) && (tHold1 <= 8) ))  ) ) 
+													OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
 												__context__.SourceCodeLine = 163;
 												// Lets the new analog value propagate before the
 												// next row is handled, since this handler never

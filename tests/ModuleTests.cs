@@ -58,7 +58,7 @@ public class ModuleTests
     [Fact]
     public void RoutingTableRowsSetOutputsUntilTheSeparator()
     {
-        Feed("OutputPort\tInputPort\r\n1 2\r\n2 7\r\n====\r\n3 4\r\n");
+        Feed("OutputPort\tInputPort\r\n1 2\r\n\r\n9 1\r\n2 7\r\n====\r\n3 4\r\n");
         Assert.Equal(2, Output(1));
         Assert.Equal(7, Output(2));
         Assert.Equal(0, Output(3));
@@ -92,16 +92,14 @@ public class ModuleTests
     }
 
     [Fact]
-    public void OutputOutOfRangeIsReportedAndLaterLinesAreHandled()
+    public void OutputOutOfRangeIsIgnoredAndLaterLinesAreHandled()
     {
         var error = new StringWriter();
         TextWriter before = Console.Error;
         Console.SetError(error);
-        try { Feed("Set output 9 input 1\r\n"); }
+        try { Feed("Set output 9 input 1\r\nSet output 0 input 1\r\nSet output 8 input 1\r\n"); }
         finally { Console.SetError(before); }
-        Assert.Contains("9", error.ToString());
-
-        Feed("Set output 8 input 1\r\n");
+        Assert.Equal("", error.ToString());
         Assert.Equal(1, Output(8));
     }
 
