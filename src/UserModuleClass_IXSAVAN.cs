@@ -69,15 +69,14 @@ namespace UserModule_IXSAVAN
                 SplusExecutionContext __context__ = SplusThreadStartCode (__SignalEventArg__);
                 
                 
-                // tHold1 and tHold2 hold the output and input numbers parsed from the current
-                // line.
-                ushort tHold1 = 0;
-                ushort tHold2 = 0;
+                // The output and input numbers parsed from the current line.
+                ushort outputNumber = 0;
+                ushort inputNumber = 0;
                 // Sets how lines that match no header are parsed. 0 means ignore them, 1 means
                 // they are output/input table rows, and 2 means they are tab-separated on/off
                 // status rows. Because the loop never exits, the mode carries over from one line
                 // to the next.
-                ushort waitmeFlag = 0;
+                ushort tableMode = 0;
                 Crestron.Logos.SplusObjects.CrestronString rxData;
                 Crestron.Logos.SplusObjects.CrestronString trash;
                 // Holds one line of at most 70 characters. Anything longer is cut at this length.
@@ -101,10 +100,10 @@ namespace UserModule_IXSAVAN
 						{
 						__context__.SourceCodeLine = 113;
 						// Removes everything up to and including "output". Atoi then reads the
-						// first number left over, so the example gives tHold1 = 3.
+						// first number left over, so the example gives outputNumber = 3.
 						trash  .UpdateValue ( Functions.Remove ( "output" , rxData , 1 )  ) ; 
 						__context__.SourceCodeLine = 114;
-						tHold1 = (ushort) ( Functions.Atoi( rxData ) ) ; 
+						outputNumber = (ushort) ( Functions.Atoi( rxData ) ) ; 
 						__context__.SourceCodeLine = 115;
 						// An output line without "input" is ignored, and no value is written.
 						if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "input" , rxData , 1 ) > 0 ))  ) ) 
@@ -112,15 +111,15 @@ namespace UserModule_IXSAVAN
 							__context__.SourceCodeLine = 117;
 							trash  .UpdateValue ( Functions.Remove ( "input" , rxData , 1 )  ) ; 
 							__context__.SourceCodeLine = 118;
-							// Read after stripping through "input", so the example gives tHold2 =
-							// 5.
-							tHold2 = (ushort) ( Functions.Atoi( rxData ) ) ; 
+							// Read after stripping through "input", so the example gives
+							// inputNumber = 5.
+							inputNumber = (ushort) ( Functions.Atoi( rxData ) ) ; 
 							__context__.SourceCodeLine = 119;
 							// OUTPUT is indexed from 1 to 8, matching the array built in
 							// LogosSplusInitialize. A parsed 0 or a number above 8 does not map to
 							// one of those elements, so such a line is ignored.
-							if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (tHold1 >= 1) && (tHold1 <= 8) ))  ) ) 
-								OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
+							if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (outputNumber >= 1) && (outputNumber <= 8) ))  ) ) 
+								OUTPUT [ outputNumber]. Value = (ushort) ( inputNumber ) ; 
 							} 
 						
 						} 
@@ -160,7 +159,7 @@ namespace UserModule_IXSAVAN
 								if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "OutputPort" , rxData ) > 0 ))  ) ) 
 									{
 									__context__.SourceCodeLine = 140;
-									waitmeFlag = (ushort) ( 1 ) ; 
+									tableMode = (ushort) ( 1 ) ; 
 									} 
 								
 								else 
@@ -171,7 +170,7 @@ namespace UserModule_IXSAVAN
 									if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( Functions.Find( "Power" , rxData ) > 0 ))  && Functions.TestForTrue ( Functions.BoolToInt ( Functions.Find( "IR" , rxData ) > 0 ))) )  ) ) 
 										{
 										__context__.SourceCodeLine = 146;
-										waitmeFlag = (ushort) ( 2 ) ; 
+										tableMode = (ushort) ( 2 ) ; 
 										} 
 									
 									else 
@@ -183,32 +182,32 @@ namespace UserModule_IXSAVAN
 										if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "====" , rxData ) > 0 ))  ) ) 
 											{
 											__context__.SourceCodeLine = 153;
-											waitmeFlag = (ushort) ( 0 ) ; 
+											tableMode = (ushort) ( 0 ) ; 
 											} 
 										
 										else 
 											{
 											__context__.SourceCodeLine = 156;
-											if ( Functions.TestForTrue  ( ( Functions.BoolToInt (waitmeFlag == 1 ))  ) ) 
+											if ( Functions.TestForTrue  ( ( Functions.BoolToInt (tableMode == 1 ))  ) ) 
 												{
 												__context__.SourceCodeLine = 159;
 												// Routing row, for example "3 5": the first number
-												// is the output, giving tHold1 = 3.
-												tHold1 = (ushort) ( Functions.Atoi( rxData ) ) ; 
+												// is the output, giving outputNumber = 3.
+												outputNumber = (ushort) ( Functions.Atoi( rxData ) ) ; 
 												__context__.SourceCodeLine = 160;
 												// Drops the first two characters, meaning the output
 												// digit and its separator, so that Atoi reads the
-												// input number next. In the example tHold2 becomes
+												// input number next. In the example inputNumber becomes
 												// 5. This relies on the output number taking exactly
 												// one character before the separator.
 												trash  .UpdateValue ( Functions.Remove ( 2 , rxData )  ) ; 
 												__context__.SourceCodeLine = 161;
-												tHold2 = (ushort) ( Functions.Atoi( rxData ) ) ; 
+												inputNumber = (ushort) ( Functions.Atoi( rxData ) ) ; 
 												__context__.SourceCodeLine = 162;
 												// A blank row or an output outside 1 to 8 is skipped and
 												// the table goes on.
-												if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (tHold1 >= 1) && (tHold1 <= 8) ))  ) ) 
-													OUTPUT [ tHold1]. Value = (ushort) ( tHold2 ) ; 
+												if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (outputNumber >= 1) && (outputNumber <= 8) ))  ) ) 
+													OUTPUT [ outputNumber]. Value = (ushort) ( inputNumber ) ; 
 												__context__.SourceCodeLine = 163;
 												// Lets the new analog value propagate before the
 												// next row is handled, since this handler never
@@ -223,7 +222,7 @@ namespace UserModule_IXSAVAN
 												// fixed in this order: power, IR, keypad, debug,
 												// beeper, display light. Each column is judged by
 												// its first two characters.
-												if ( Functions.TestForTrue  ( ( Functions.BoolToInt (waitmeFlag == 2 ))  ) ) 
+												if ( Functions.TestForTrue  ( ( Functions.BoolToInt (tableMode == 2 ))  ) ) 
 													{
 													__context__.SourceCodeLine = 171;
 													// "OF" also matches "OFF". Text that starts with
