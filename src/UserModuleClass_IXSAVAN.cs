@@ -4,8 +4,6 @@ using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 
-using UserModule_IXSAVAN;
-
 namespace UserModule_IXSAVAN
 {
     public class UserModuleClass_IXSAVAN : SplusObject
@@ -119,7 +117,7 @@ namespace UserModule_IXSAVAN
 							// LogosSplusInitialize. A parsed 0 or a number above 8 does not map to
 							// one of those elements, so such a line is ignored.
 							if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (outputNumber >= 1) && (outputNumber <= 8) ))  ) ) 
-								OUTPUT [ outputNumber]. Value = (ushort) ( inputNumber ) ; 
+								OUTPUT [ outputNumber]. Value = inputNumber ; 
 							} 
 						
 						} 
@@ -207,7 +205,7 @@ namespace UserModule_IXSAVAN
 												// A blank row or an output outside 1 to 8 is skipped and
 												// the table goes on.
 												if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (outputNumber >= 1) && (outputNumber <= 8) ))  ) ) 
-													OUTPUT [ outputNumber]. Value = (ushort) ( inputNumber ) ; 
+													OUTPUT [ outputNumber]. Value = inputNumber ; 
 												__context__.SourceCodeLine = 163;
 												// Lets the new analog value propagate before the
 												// next row is handled, since this handler never
@@ -228,7 +226,7 @@ namespace UserModule_IXSAVAN
 													// "OF" also matches "OFF". Text that starts with
 													// neither "OF" nor "ON" leaves both feedbacks of
 													// that pair unchanged.
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 173;
 														POWER_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -239,7 +237,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 177;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 179;
 															POWER_OFF_FB  .Value = (ushort) ( 0 ) ; 
@@ -257,7 +255,7 @@ namespace UserModule_IXSAVAN
 													// columns are read against whatever text is left.
 													trash  .UpdateValue ( Functions.Remove ( "\t" , rxData )  ) ; 
 													__context__.SourceCodeLine = 185;
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 188;
 														IR_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -268,7 +266,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 192;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 195;
 															IR_OFF_FB  .Value = (ushort) ( 0 ) ; 
@@ -281,7 +279,7 @@ namespace UserModule_IXSAVAN
 													__context__.SourceCodeLine = 200;
 													trash  .UpdateValue ( Functions.Remove ( "\t" , rxData )  ) ; 
 													__context__.SourceCodeLine = 201;
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 204;
 														KEY_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -292,7 +290,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 208;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 211;
 															KEY_OFF_FB  .Value = (ushort) ( 0 ) ; 
@@ -305,7 +303,7 @@ namespace UserModule_IXSAVAN
 													__context__.SourceCodeLine = 216;
 													trash  .UpdateValue ( Functions.Remove ( "\t" , rxData )  ) ; 
 													__context__.SourceCodeLine = 217;
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 220;
 														DBG_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -316,7 +314,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 224;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 227;
 															DBG_OFF_FB  .Value = (ushort) ( 0 ) ; 
@@ -329,7 +327,7 @@ namespace UserModule_IXSAVAN
 													__context__.SourceCodeLine = 232;
 													trash  .UpdateValue ( Functions.Remove ( "\t" , rxData )  ) ; 
 													__context__.SourceCodeLine = 233;
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 236;
 														BEEP_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -340,7 +338,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 240;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 243;
 															BEEP_OFF_FB  .Value = (ushort) ( 0 ) ; 
@@ -353,7 +351,7 @@ namespace UserModule_IXSAVAN
 													__context__.SourceCodeLine = 248;
 													trash  .UpdateValue ( Functions.Remove ( "\t" , rxData )  ) ; 
 													__context__.SourceCodeLine = 249;
-													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "OF"))  ) ) 
+													if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "OF"))  ) ) 
 														{
 														__context__.SourceCodeLine = 252;
 														LCD_ON_FB  .Value = (ushort) ( 0 ) ; 
@@ -364,7 +362,7 @@ namespace UserModule_IXSAVAN
 													else 
 														{
 														__context__.SourceCodeLine = 256;
-														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData,  (int) ( 2 )  ) == "ON"))  ) ) 
+														if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Left( rxData, 2 ) == "ON"))  ) ) 
 															{
 															__context__.SourceCodeLine = 259;
 															LCD_OFF_FB  .Value = (ushort) ( 0 ) ; 
